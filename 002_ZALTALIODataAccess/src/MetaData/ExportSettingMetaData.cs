@@ -1,0 +1,19 @@
+namespace ZALTALIO.DataAccess.MetaData
+{
+    using ZALTALIO.Common.Utility;
+
+    public enum ExportFileType
+    {
+        /// <summary>
+        /// Excel is 0, so an unset ExportFileType reads as Excel.
+        /// </summary>
+        Excel,
+        TabDelimitedText
+    }
+
+    public enum RowDataSourceType
+    {
+        Order,
+        OrderItem
+    }
+}
