@@ -70,6 +70,7 @@ namespace ZALTALIO.DataAccess
             using (CatalogDataContext cdc = new CatalogDataContext(DataConfig.CatalogDBConnectionString))
             {
                 IQueryable<InventoryChangedLogInfo> iqProductInfo = cdc.InventoryChangedLogInfos.AsQueryable();
+                DateTime dayStart = createdDate.GetValueOrDefault().Date, dayEnd = dayStart.AddDays(1);
                 if (productID.HasValue)
                     iqProductInfo = iqProductInfo.Where(o => o.ProductID == productID.Value);
                 // This is a substring match, so "AB" also matches "XAB1".
@@ -77,7 +78,7 @@ namespace ZALTALIO.DataAccess
                     iqProductInfo = iqProductInfo.Where(o => o.SKU.Contains(sKU));
                 // Only the calendar day is compared, so the time part of createdDate is ignored.
                 if (createdDate.HasValue)
-                    iqProductInfo = iqProductInfo.Where(o => o.CreatedDate.Date == createdDate.Value.Date);
+                    iqProductInfo = iqProductInfo.Where(o => o.CreatedDate >= dayStart && o.CreatedDate < dayEnd);
                 // The filter value is converted to an integer before the comparison, so the
                 // numeric action codes are compared.
                 if (inventoryChangedActionType.HasValue)
@@ -100,12 +101,13 @@ namespace ZALTALIO.DataAccess
                 // These filters must stay the same as in Search, or the count will not match the
                 // pages it returns.
                 IQueryable<InventoryChangedLogInfo> iqProductInfo = cdc.InventoryChangedLogInfos.AsQueryable();
+                DateTime dayStart = createdDate.GetValueOrDefault().Date, dayEnd = dayStart.AddDays(1);
                 if (productID.HasValue)
                     iqProductInfo = iqProductInfo.Where(o => o.ProductID == productID.Value);
                 if (!string.IsNullOrEmpty(sKU))
                     iqProductInfo = iqProductInfo.Where(o => o.SKU.Contains(sKU));
                 if (createdDate.HasValue)
-                    iqProductInfo = iqProductInfo.Where(o => o.CreatedDate.Date == createdDate.Value.Date);
+                    iqProductInfo = iqProductInfo.Where(o => o.CreatedDate >= dayStart && o.CreatedDate < dayEnd);
                 if (inventoryChangedActionType.HasValue)
                     iqProductInfo = iqProductInfo.Where(o => (int)o.ActionType == (int)((short)inventoryChangedActionType));
                 return iqProductInfo.Count();

@@ -34,7 +34,7 @@ namespace ZALTALIO.DataAccess
                     dtPart_o = string.Format("{0} < @0", periorName);
                 }
                 IQueryable<OrderDetailInfo> odiList 
-                    = ctx.OrderDetailInfos.Where(itemOdi => (int)itemOdi.Status == (int)OrderDetailStatus.New);
+                    = ctx.OrderDetailInfos.Where(itemOdi => (int)itemOdi.Status == (int)OrderStatusCode.AwaitingShipment);
 
 
                 if (perior != null)

@@ -38,7 +38,7 @@ namespace ZALTALIO.DataAccess
             , string sortFieldType //排序类型
             )
         {
-            using (ZALTALIODataContext context = new ZALTALIODataContext(ZALTALIO.Config.DataConfig.MainDBConnectionString))
+            using (ZALTALIODataContext context = new ZALTALIODataContext(DataConfig.MainDBConnectionString))
             {
                 // The query only runs at ToList, which is inside the using, so it runs before the
                 // context is disposed.
@@ -86,13 +86,13 @@ namespace ZALTALIO.DataAccess
 
                 var detailList = context.OrderDetailInfos.AsQueryable();
 
-                // Deleted orders are dropped only when no status is given; asking for OrderDeleted
+                // Trashed orders are dropped only when no status is given; asking for Trashed
                 // returns them.
                 if (status != null)
                     detailList = detailList.Where(p => (int)p.Status == (int)(short)status);
                 else
                 {
-                    detailList = detailList.Where(p => (int)p.Status != (int)OrderStatusCode.OrderDeleted);//取出非删除状态的订单
+                    detailList = detailList.Where(p => (int)p.Status != (int)OrderStatusCode.Trashed);//取出非删除状态的订单
                 }
 
                 if (holdingTypeCode != null)
@@ -167,6 +167,15 @@ namespace ZALTALIO.DataAccess
         {
             if (name == null || !source.ElementType.GetProperties().Any(p => string.Equals(p.Name, name.Trim(), StringComparison.OrdinalIgnoreCase)))
                 throw new ArgumentException("Unknown field name: " + name, paramName);
+        }
+
+        /// <summary>
+        /// True when name is a property of OrderInfo, matched as EnsureProperty matches it; null or
+        /// empty is no field.
+        /// </summary>
+        private static bool IsFieldInOrderInfo(string name)
+        {
+            return !string.IsNullOrEmpty(name) && typeof(OrderInfo).GetProperties().Any(p => string.Equals(p.Name, name.Trim(), StringComparison.OrdinalIgnoreCase));
         }
 
 

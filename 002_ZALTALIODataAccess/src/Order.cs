@@ -120,5 +120,49 @@ namespace ZALTALIO.DataAccess
 
             }
         }
+
+        /// <summary>
+        /// Copies the order's fields onto its stored row and saves it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void Update(OrderInfo oOrderInfo)
+        {
+            using (ZALTALIODataContext ctx = new ZALTALIODataContext(DataConfig.MainDBConnectionString))
+            {
+                OrderInfo dbOrderInfo = ctx.OrderInfos.Where(o => o.OrderID == oOrderInfo.OrderID).FirstOrDefault();
+                dbOrderInfo.OrderCode = oOrderInfo.OrderCode;
+                dbOrderInfo.SIPOrderID = oOrderInfo.SIPOrderID;
+                dbOrderInfo.OrderSourceID = oOrderInfo.OrderSourceID;
+                dbOrderInfo.ShopID = oOrderInfo.ShopID;
+                dbOrderInfo.ShippingMethodID = oOrderInfo.ShippingMethodID;
+                dbOrderInfo.Email = oOrderInfo.Email;
+                dbOrderInfo.TotalPrice = oOrderInfo.TotalPrice;
+                dbOrderInfo.Quantity = oOrderInfo.Quantity;
+                dbOrderInfo.ProductCost = oOrderInfo.ProductCost;
+                dbOrderInfo.CreatedDate = oOrderInfo.CreatedDate;
+                ctx.SaveChanges();
+            }
+        }
+
+        /// <summary>
+        /// Deletes the shop's orders with their items.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void DeleteByShopID(int shopID)
+        {
+            using (ZALTALIODataContext ctx = new ZALTALIODataContext(DataConfig.MainDBConnectionString))
+            {
+                var orders = ctx.OrderInfos.Where(o => o.ShopID == shopID);
+                foreach (var item in ctx.OrderDetailInfos.Join(orders, od => od.OrderID, o => o.OrderID, (od, o) => od).ToList())
+                {
+                    ctx.OrderDetailInfos.DeleteObject(item);
+                }
+                foreach (var order in orders.ToList())
+                {
+                    ctx.OrderInfos.DeleteObject(order);
+                }
+                ctx.SaveChanges();
+            }
+        }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZALTALIO.Config;
-using ZALTALIO.Utils;
 
 namespace ZALTALIO.DataAccess
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Collections.Generic;
-using ZALTALIO.Core;
 
 namespace ZALTALIO.DataAccess {
     public class ProductCategory {

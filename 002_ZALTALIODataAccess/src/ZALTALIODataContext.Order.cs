@@ -2,7 +2,6 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using ZALTALIO.Common;
-using ZALTALIO.Common.Global;
 
 namespace ZALTALIO.DataAccess
 {

@@ -1,9 +1,9 @@
 namespace ZALTALIO.DataAccess
 {
     using System.CodeDom.Compiler;
-    using System.Data.Metadata.Edm;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Metadata.Edm;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.CompilerServices;
     using System.Xml.Serialization;
 
@@ -29,6 +29,10 @@ namespace ZALTALIO.DataAccess
         private ObjectSet<ShippingMethodInfo> _ShippingMethodInfos;
         private ObjectSet<ShopInfo> _ShopInfos;
         private ObjectSet<SyncLogInfo> _SyncLogInfos;
+
+        public ZALTALIODataContext(string connectionString) : base(connectionString, "ZALTALIOEntities")
+        {
+        }
 
         /// <summary>
         /// AddObject puts the entity in the Added state; nothing reaches the store until

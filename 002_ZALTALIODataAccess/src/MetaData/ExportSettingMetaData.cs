@@ -1,7 +1,5 @@
 namespace ZALTALIO.DataAccess.MetaData
 {
-    using ZALTALIO.Common.Utility;
-
     public enum ExportFileType
     {
         /// <summary>
