@@ -144,6 +144,7 @@ namespace ZALTALIO.DataAccess
 
         public void Update(ExchangeRateInfo oExchangeRateInfo)
         {
+            ValidData(oExchangeRateInfo);
             using (ZALTALIODataContext dc = new ZALTALIODataContext(DataConfig.MainDBConnectionString))
             {
                 // If no row has this ID, the next line throws NullReferenceException.
@@ -153,7 +154,6 @@ namespace ZALTALIO.DataAccess
                 dbexchangerateInfo.CurrencyFrom = oExchangeRateInfo.CurrencyFrom;
                 dbexchangerateInfo.CurrencyTo = oExchangeRateInfo.CurrencyTo;
                 dbexchangerateInfo.Rate = oExchangeRateInfo.Rate;
-                ValidData(oExchangeRateInfo);
 
                 dc.SaveChanges();
             }
