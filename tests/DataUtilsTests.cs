@@ -14,11 +14,11 @@ namespace ZALTALIO.Tests
 
         private class Marked
         {
+            public int Quantity { get; set; }
             [ColumnVisible("SKU")]
             public string SKU { get; set; }
             [ColumnVisible("Secret", false)]
             public string Secret { get; set; }
-            public int Quantity { get; set; }
         }
 
         [Fact]
@@ -28,10 +28,11 @@ namespace ZALTALIO.Tests
             Assert.Equal(new[] { "SKU", "Quantity" }, new[] { plain.Columns[0].ColumnName, plain.Columns[1].ColumnName });
             Assert.Equal("2", plain.Rows[0]["Quantity"].ToString());
 
-            // Once a column is marked, only the marked visible ones carry values.
+            // Unmarked and visible columns each carry their own value; hidden ones get no column.
             var marked = DataUtils.ConvertToDataTable(new List<Marked> { new Marked { SKU = "B", Secret = "x", Quantity = 3 } });
             Assert.Equal(2, marked.Columns.Count);
             Assert.Equal("B", marked.Rows[0]["SKU"]);
+            Assert.Equal("3", marked.Rows[0]["Quantity"].ToString());
             Assert.False(marked.Columns.Contains("Secret"));
         }
 

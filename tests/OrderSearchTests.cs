@@ -77,7 +77,7 @@ namespace ZALTALIO.Tests
         public void ProductReportSumsSoldPerSkuWithCatalogProduct()
         {
             Product("P1", 2m);
-            var report = new Order().CreateProductReport(null, null, null, null, null, null, null, null, new TimeRange());
+            var report = new Order().CreateProductReport(null, null, null, null, null, null, null, null, null);
             Assert.Equal(new[] { "P1:5", "P3:6" }, report.Select(r => r.SKU + ":" + r.Sold));
             Assert.Equal("P1", report[0].ProductInfo.SKU);
             Assert.Null(report[1].ProductInfo);
@@ -92,9 +92,10 @@ namespace ZALTALIO.Tests
         [Fact]
         public void PickingListSumsAwaitingShipmentItemsPerSku()
         {
-            Assert.Equal(new[] { "P1:5", "P3:2" }, Pick(null, new TimeRange()));
+            Assert.Equal(new[] { "P1:5", "P3:2" }, Pick(null, null));
             Assert.Equal(new[] { "P1:3", "P3:2" }, Pick(new List<int> { 20 }, new TimeRange()));
             Assert.Equal(new[] { "P1:2" }, Pick(new List<int> { 10, 20 }, new TimeRange { TimeFrom = D(5), TimeTo = D(5) }));
+            Assert.Equal("periorName", Assert.Throws<ArgumentException>(() => new Order().GetPickingList(null, "Nope", new TimeRange { TimeFrom = D(5) })).ParamName);
         }
 
         static string[] Pick(List<int> ships, TimeRange range) =>

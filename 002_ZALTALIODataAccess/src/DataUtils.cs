@@ -46,7 +46,7 @@ namespace ZALTALIO.DataAccess
                     ArrayList list3 = new ArrayList();
                     foreach (PropertyInfo info in properties)
                     {
-                        if (list2.Count == 0)
+                        if (!info.IsDefined(typeof(ColumnVisibleAttribute), false))
                         {
                             object obj2 = info.GetValue(list[num], null);
                             list3.Add(obj2);

@@ -89,14 +89,12 @@ namespace ZALTALIO.DataAccess
                     timeParam = string.Format("{0} >= @0", periorName);
 
                 string timeParam2 = string.Empty;
-                // This changes the caller's TimeRange: each call moves TimeTo one day later, so
-                // reusing the same object widens the range again.
+                // A copy of the range gets TimeTo one day later, and the "<" bound keeps the whole
+                // original TimeTo day.
                 if (perior != null && perior.TimeTo != null)
-                    perior.TimeTo = perior.TimeTo.Value.AddDays(1);
-                // With TimeTo moved a day on, the "<=" bound also takes in rows stamped later on
-                // the original TimeTo day.
+                    perior = new TimeRange { TimeFrom = perior.TimeFrom, TimeTo = perior.TimeTo.Value.AddDays(1) };
                 if (perior != null && perior.TimeTo != null)
-                    timeParam2 = string.Format("{0} <= @0", periorName);
+                    timeParam2 = string.Format("{0} < @0", periorName);
 
                 IQueryable<OrderDetailInfo> query = (from od in data.OrderDetailInfos
                                                      where od.Status == 1
@@ -104,6 +102,8 @@ namespace ZALTALIO.DataAccess
 
                 if (perior != null)
                 {
+                    if (perior.TimeFrom != null || perior.TimeTo != null)
+                        EnsureProperty(query, periorName, "periorName");
                     if (perior.TimeFrom != null)
                         query = query.Where(timeParam, perior.TimeFrom);
                     if (perior.TimeTo != null)

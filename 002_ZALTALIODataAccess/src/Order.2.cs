@@ -18,18 +18,18 @@ namespace ZALTALIO.DataAccess
             using (ZALTALIODataContext ctx = new ZALTALIODataContext(DataConfig.MainDBConnectionString))
             {
                 string dtPart_i = string.Empty;
-                if (perior.TimeFrom != null)
+                if (perior != null && perior.TimeFrom != null)
                 {
                     // periorName goes into the dynamic query text, so it must name a date property
                     // of OrderDetailInfo.
                     dtPart_i = string.Format("{0} >= @0", periorName);
                 }
                 string dtPart_o = string.Empty;
-                // End date is inclusive: a day is added and the bound below is strict, so TimeTo 5
-                // May keeps lines before 6 May 00:00. The caller's TimeRange is changed.
-                if (perior.TimeTo != null)
-                    perior.TimeTo = perior.TimeTo.Value.AddDays(1);
-                if (perior.TimeTo != null)
+                // End date is inclusive: a day is added to a copy of the range and the bound below
+                // is strict, so TimeTo 5 May keeps lines before 6 May 00:00.
+                if (perior != null && perior.TimeTo != null)
+                    perior = new TimeRange { TimeFrom = perior.TimeFrom, TimeTo = perior.TimeTo.Value.AddDays(1) };
+                if (perior != null && perior.TimeTo != null)
                 {
                     dtPart_o = string.Format("{0} < @0", periorName);
                 }
@@ -39,6 +39,8 @@ namespace ZALTALIO.DataAccess
 
                 if (perior != null)
                 {
+                    if (perior.TimeFrom != null || perior.TimeTo != null)
+                        EnsureProperty(odiList, periorName, "periorName");
                     if (perior.TimeFrom != null)
                         odiList = odiList.Where(dtPart_i, perior.TimeFrom);
                     if (perior.TimeTo != null)

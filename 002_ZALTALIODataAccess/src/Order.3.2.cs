@@ -32,27 +32,27 @@ namespace ZALTALIO.DataAccess
                 if (shippingMethodIDs != null && shippingMethodIDs.Count > 0)
                     orderTempleteItems = orderTempleteItems.Where(e => shippingMethodIDs.Contains(e.ShippingMethodID.Value));
 
-                // The field name is put straight into the Dynamic LINQ text, so it must name a
-                // string member of whichever entity it is applied to, or parsing fails when the
-                // query is built.
+                // The field name is put into the Dynamic LINQ text, so it is checked with
+                // EnsureReportPropertyPath against the entity it is applied to before use.
                 string whereExpressionForSearchField = string.Format(@"{0}.Contains(@0)", searchFieldName);
                 string whereExpressionFromForPerior = string.Empty;
                 //If start time is specified by user, condition should include start time.
-                if (perior.TimeFrom != null)
+                if (perior != null && perior.TimeFrom != null)
                 {
                     whereExpressionFromForPerior = string.Format(@"{0} >= @0", periorName);
                 }
 
                 string whereExpressionToForPerior = string.Empty;
-                if (perior.TimeTo != null)
-                    perior.TimeTo = perior.TimeTo.Value.AddDays(1);
-                if (perior.TimeTo != null)
+                if (perior != null && perior.TimeTo != null)
+                    perior = new TimeRange { TimeFrom = perior.TimeFrom, TimeTo = perior.TimeTo.Value.AddDays(1) };
+                if (perior != null && perior.TimeTo != null)
                 {
                     whereExpressionToForPerior = string.Format(@"{0} < @0", periorName);
                 }
 
                 if (IsFieldInOrderInfo(searchFieldName) && !string.IsNullOrEmpty(searchFieldValue))
                 {
+                    EnsureReportPropertyPath(typeof(OrderInfo), searchFieldName, "searchFieldName");
                     orderTempleteItems = orderTempleteItems.Where(whereExpressionForSearchField, searchFieldValue);
                 }
 
@@ -61,6 +61,10 @@ namespace ZALTALIO.DataAccess
                 // same expression strings.
                 if (IsFieldInOrderInfo(periorName) && perior != null)
                 {
+                    if (perior.TimeFrom != null || perior.TimeTo != null)
+                    {
+                        EnsureReportPropertyPath(typeof(OrderInfo), periorName, "periorName");
+                    }
                     if (perior.TimeFrom != null)
                     {
                         orderTempleteItems = orderTempleteItems.Where(whereExpressionFromForPerior, perior.TimeFrom);
@@ -89,11 +93,16 @@ namespace ZALTALIO.DataAccess
 
                 if (!IsFieldInOrderInfo(searchFieldName) && !string.IsNullOrEmpty(searchFieldValue))
                 {
+                    EnsureReportPropertyPath(typeof(OrderDetailInfo), searchFieldName, "searchFieldName");
                     orderItems = orderItems.Where(whereExpressionForSearchField, searchFieldValue);
                 }
 
                 if (!IsFieldInOrderInfo(periorName) && perior != null)
                 {
+                    if (perior.TimeFrom != null || perior.TimeTo != null)
+                    {
+                        EnsureReportPropertyPath(typeof(OrderDetailInfo), periorName, "periorName");
+                    }
                     if (perior.TimeFrom != null)
                     {
                         orderItems = orderItems.Where(whereExpressionFromForPerior, perior.TimeFrom);

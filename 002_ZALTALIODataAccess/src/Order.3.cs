@@ -33,19 +33,19 @@ namespace ZALTALIO.DataAccess
                 string searchFieldCondition = string.Format("{0}.Contains(@0)", searchFieldName);
 
                 string periorNameTimeFromCondition = string.Empty;
-                if (perior.TimeFrom != null)
+                if (perior != null && perior.TimeFrom != null)
                 {
                     periorNameTimeFromCondition = string.Format("{0} >= @0", periorName);
                 }
 
                 string periorNameTimeToCondition = string.Empty;
-                if (perior.TimeTo != null)
+                if (perior != null && perior.TimeTo != null)
                 {
-                    // The end day is moved forward one day and tested with "<", so rows at any
-                    // time on the requested last day still fall inside the range.
-                    perior.TimeTo = ((DateTime)perior.TimeTo).AddDays(1);
+                    // The end day of a copy of the range is moved forward one day and tested with
+                    // "<", so rows at any time on the requested last day still fall inside the range.
+                    perior = new TimeRange { TimeFrom = perior.TimeFrom, TimeTo = ((DateTime)perior.TimeTo).AddDays(1) };
                 }
-                if (perior.TimeTo != null)
+                if (perior != null && perior.TimeTo != null)
                 {
                     periorNameTimeToCondition = string.Format("{0} < @0", periorName);
                 }

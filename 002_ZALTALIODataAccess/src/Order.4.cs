@@ -50,26 +50,31 @@ namespace ZALTALIO.DataAccess
 
                 //动态时间查询
                 var periorExpressionFrom = string.Empty;
-                if (perior.TimeFrom != null)
+                if (perior != null && perior.TimeFrom != null)
                     periorExpressionFrom = string.Format("{0} >= DateTime(@0)", periorName);
 
                 // If only one end of the range is given, the other expression stays empty and is
                 // never applied.
                 var periorExpressionTo = string.Empty;
-                if (perior.TimeTo != null)
-                    perior.TimeTo = ((DateTime)perior.TimeTo).AddDays(1);
-                if (perior.TimeTo != null)
-                    periorExpressionTo = string.Format("{0} <= DateTime(@0)", periorName);
+                if (perior != null && perior.TimeTo != null)
+                    perior = new TimeRange { TimeFrom = perior.TimeFrom, TimeTo = ((DateTime)perior.TimeTo).AddDays(1) };
+                if (perior != null && perior.TimeTo != null)
+                    periorExpressionTo = string.Format("{0} < DateTime(@0)", periorName);
 
                 //订单查询
                 if (IsFieldInOrderInfo(searchFieldName) && !string.IsNullOrEmpty(searchFieldValue))
+                {
+                    EnsureProperty(orderList, searchFieldName, "searchFieldName");
                     orderList = orderList.Where(searchFieldExpression, searchFieldValue);
+                }
 
                 // The date filter goes on the orders only when the date field belongs to
                 // OrderInfo. Otherwise the same expression is applied to the order lines further
                 // down, so each filter lands on exactly one of the two queries.
                 if (IsFieldInOrderInfo(periorName) && perior != null)
                 {
+                    if (perior.TimeFrom != null || perior.TimeTo != null)
+                        EnsureProperty(orderList, periorName, "periorName");
                     if (perior.TimeFrom != null)
                         orderList = orderList.Where(periorExpressionFrom, perior.TimeFrom);
                     if (perior.TimeTo != null)
@@ -97,12 +102,17 @@ namespace ZALTALIO.DataAccess
 
                 //动态订单明细查询
                 if (!IsFieldInOrderInfo(searchFieldName) && !string.IsNullOrEmpty(searchFieldValue))
+                {
+                    EnsureProperty(orderDetailList, searchFieldName, "searchFieldName");
                     orderDetailList = orderDetailList.Where(searchFieldExpression, searchFieldValue);
+                }
 
                 // This is the other half of the routing above: the date field is taken to be a
                 // field of OrderDetailInfo.
                 if (!IsFieldInOrderInfo(periorName) && perior != null)
                 {
+                    if (perior.TimeFrom != null || perior.TimeTo != null)
+                        EnsureProperty(orderDetailList, periorName, "periorName");
                     if (perior.TimeFrom != null)
                         orderDetailList = orderDetailList.Where(periorExpressionFrom, perior.TimeFrom);
                     if (perior.TimeTo != null)
@@ -114,9 +124,13 @@ namespace ZALTALIO.DataAccess
                              select new { orderInfo, detailInfo.ProductCode }).Select(i => i.orderInfo).Distinct();
 
                 // Sorting needs both a field name and a direction, because Dynamic LINQ parses
-                // them together as one "Field Direction" clause.
+                // them together as one "Field Direction" clause; the direction must be asc,
+                // ascending, desc or descending, in any case.
                 if (!string.IsNullOrWhiteSpace(sortFieldName) && !string.IsNullOrWhiteSpace(sortFieldType))
                 {
+                    EnsureProperty(orderList, sortFieldName, "sortFieldName");
+                    if (!new[] { "asc", "ascending", "desc", "descending" }.Contains(sortFieldType.Trim(), StringComparer.OrdinalIgnoreCase))
+                        throw new ArgumentException("Unknown sort type: " + sortFieldType, "sortFieldType");
                     // For example, "CreateTime" and "desc" give "CreateTime desc".
                     var sortFieldExpression = sortFieldName + " " + sortFieldType;
                     orderList = orderList.OrderBy(sortFieldExpression);

@@ -62,7 +62,7 @@ namespace ZALTALIO.DataAccess
 
                 string toExpression = string.Empty;
                 if (perior != null && perior.TimeTo != null)
-                    perior.TimeTo = perior.TimeTo.Value.AddDays(1);
+                    perior = new TimeRange { TimeFrom = perior.TimeFrom, TimeTo = perior.TimeTo.Value.AddDays(1) };
                 if (perior != null && perior.TimeTo != null)
                     toExpression = string.Format("{0}<@0", periorName);
 

@@ -322,6 +322,8 @@ namespace ZALTALIO.DataAccess
                     var aItem = db.ShopInfos
                             .Where(a => a.ShopID == oShopInfo.ShopID)
                             .FirstOrDefault();
+                    if (aItem == null)
+                        return false;
 
                     aItem.ShopID = oShopInfo.ShopID;
                     aItem.ShopCode = oShopInfo.ShopCode;
