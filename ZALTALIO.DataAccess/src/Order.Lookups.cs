@@ -16,15 +16,13 @@ namespace ZALTALIO.DataAccess
                 // status. An order with several matching rows appears once per row, and
                 // FirstOrDefault takes the first. Returns null when the code is unknown or no row
                 // matches.
-                var iret = (from orderInfo in ctx.OrderInfos
-                            where orderInfo.OrderCode == orderCode
-                            join orderDetailInfo in ctx.OrderDetailInfos
-                            on orderInfo.OrderID equals orderDetailInfo.OrderID
-                            where (int)orderDetailInfo.Status == (int)status
-                            orderby orderInfo.OrderID
-                            select orderInfo).FirstOrDefault();
-                  
-                return iret;
+                return (from orderInfo in ctx.OrderInfos
+                        where orderInfo.OrderCode == orderCode
+                        join orderDetailInfo in ctx.OrderDetailInfos
+                        on orderInfo.OrderID equals orderDetailInfo.OrderID
+                        where orderDetailInfo.Status == (int)status
+                        orderby orderInfo.OrderID
+                        select orderInfo).FirstOrDefault();
             }
         }
 
@@ -36,15 +34,13 @@ namespace ZALTALIO.DataAccess
             {
                 // Same join rule as the lookup by code: null unless some detail row of this order
                 // has the status.
-                var iret = (from orderInfo in ctx.OrderInfos
-                            where orderInfo.OrderID == orderID
-                            join orderDetailInfo in ctx.OrderDetailInfos
-                            on orderInfo.OrderID equals orderDetailInfo.OrderID
-                            where (int)orderDetailInfo.Status == (int)status
-                            orderby orderInfo.OrderID
-                            select orderInfo).FirstOrDefault();
-
-                return iret;
+                return (from orderInfo in ctx.OrderInfos
+                        where orderInfo.OrderID == orderID
+                        join orderDetailInfo in ctx.OrderDetailInfos
+                        on orderInfo.OrderID equals orderDetailInfo.OrderID
+                        where orderDetailInfo.Status == (int)status
+                        orderby orderInfo.OrderID
+                        select orderInfo).FirstOrDefault();
             }
         }
 
@@ -53,9 +49,8 @@ namespace ZALTALIO.DataAccess
         {
             using (var ctx = new ZALTALIODataContext(DataConfig.MainDBConnectionString))
             {
-                var ret = (from orderInfo in ctx.OrderInfos select orderInfo.OrderCode)
-                             .Any(o => o == orderCode);
-                return ret;
+                return (from orderInfo in ctx.OrderInfos select orderInfo.OrderCode)
+                        .Any(o => o == orderCode);
             }
         }
 

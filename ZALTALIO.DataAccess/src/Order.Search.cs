@@ -89,14 +89,14 @@ namespace ZALTALIO.DataAccess
                 // Trashed orders are dropped only when no status is given; asking for Trashed
                 // returns them.
                 if (status != null)
-                    detailList = detailList.Where(p => (int)p.Status == (int)(short)status);
+                    detailList = detailList.Where(p => p.Status == (short)status);
                 else
                 {
-                    detailList = detailList.Where(p => (int)p.Status != (int)OrderStatusCode.Trashed);//取出非删除状态的订单
+                    detailList = detailList.Where(p => p.Status != (int)OrderStatusCode.Trashed);//取出非删除状态的订单
                 }
 
                 if (holdingTypeCode != null)
-                    detailList = detailList.Where(p => (int?)p.OrderHoldingType == (int?)(short)holdingTypeCode);
+                    detailList = detailList.Where(p => p.OrderHoldingType == (short)holdingTypeCode);
 
                 // A null hasRemark applies no remark filter; true keeps non-empty remarks and
                 // false keeps empty ones.

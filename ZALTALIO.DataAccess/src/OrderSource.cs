@@ -169,33 +169,24 @@ namespace ZALTALIO.DataAccess
         {
             using (var context = new ZALTALIODataContext(DataConfig.MainDBConnectionString))
             {
-                using (var context2 = new ZALTALIODataContext(DataConfig.MainDBConnectionString))
-                {
-                    // Returns null when the id is not found.
-                    return context2.OrderSourceInfos.Where(n => n.SourceID == sourceID).Select(n => n.Name).SingleOrDefault<string>();
-                }
+                // Returns null when the id is not found.
+                return context.OrderSourceInfos.Where(n => n.SourceID == sourceID).Select(n => n.Name).SingleOrDefault<string>();
             }
         }
         public static string GetCode(int sourceID)
         {
             using (var context = new ZALTALIODataContext(DataConfig.MainDBConnectionString))
             {
-                using (var context2 = new ZALTALIODataContext(DataConfig.MainDBConnectionString))
-                {
-                    return context2.OrderSourceInfos.Where(n => n.SourceID == sourceID).Select(n => n.Code).SingleOrDefault<string>();
-                }
+                return context.OrderSourceInfos.Where(n => n.SourceID == sourceID).Select(n => n.Code).SingleOrDefault<string>();
             }
         }
         public static int GetID(string code)
         {
             using (var context = new ZALTALIODataContext(DataConfig.MainDBConnectionString))
             {
-                using (var context2 = new ZALTALIODataContext(DataConfig.MainDBConnectionString))
-                {
-                    // Returns 0 when no source has this code, because SingleOrDefault yields the
-                    // int default. It throws if more than one source shares the code.
-                    return context2.OrderSourceInfos.Where(n => n.Code == code).Select(n => n.SourceID).SingleOrDefault<int>();
-                }
+                // Returns 0 when no source has this code, because SingleOrDefault yields the
+                // int default. It throws if more than one source shares the code.
+                return context.OrderSourceInfos.Where(n => n.Code == code).Select(n => n.SourceID).SingleOrDefault<int>();
             }
         }
         

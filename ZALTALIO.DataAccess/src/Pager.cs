@@ -43,7 +43,6 @@ namespace ZALTALIO.DataAccess
         public Pager(int pageSize)
         {
             pageIndex = 1;
-            this.pageSize = 20;
             this.pageSize = pageSize;
         }
     }

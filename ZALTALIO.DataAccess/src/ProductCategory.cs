@@ -59,7 +59,7 @@ namespace ZALTALIO.DataAccess {
                 innerResult.Add(parentCategoryID);
                 var queryResult =
                     cdc.ProductCategoryInfos
-                    .Where(i => i.ParentID == (int?)parentCategoryID)
+                    .Where(i => i.ParentID == parentCategoryID)
                     .Select(i => i.CategoryID);
                 foreach (var item in queryResult) {
                     innerResult.Add(item);
@@ -83,10 +83,9 @@ namespace ZALTALIO.DataAccess {
             // Every descendant is added to container, but only the direct children are returned.
             // Each call opens its own context.
             using (CatalogDataContext cdc = new CatalogDataContext(DataConfig.CatalogDBConnectionString)) {
-                var innerResult = new List<int>();
                 // ToList runs the query before recursing, so the recursive calls do not read from
                 // a query that is still open.
-                innerResult =
+                List<int> innerResult =
                     (from item in cdc.ProductCategoryInfos
                      where item.ParentID == parentCategoryID
                      select item.CategoryID).ToList();

@@ -297,7 +297,6 @@ namespace ZALTALIO.DataAccess
         {
             oShopInfo.Password = DataUtils.EnsureLength(oShopInfo.Password, 64);
             oShopInfo.ShopCode = DataUtils.EnsureLength(oShopInfo.ShopCode, 16);
-            oShopInfo.Password = DataUtils.EnsureLength(oShopInfo.Password, 64);
             oShopInfo.ShopName = DataUtils.EnsureLength(oShopInfo.ShopName, 32);
             oShopInfo.Token = DataUtils.EnsureLength(oShopInfo.Token, 1024);
             oShopInfo.DeveloperPassword = DataUtils.EnsureLength(oShopInfo.DeveloperPassword, 32);
