@@ -11,11 +11,11 @@ namespace ZALTALIO.DataAccess
 		public static CountryInfo Get(string countryCode)
 		{
 			CountryInfo result;
-			using (ZALTALIODataContext ehmdataContext = new ZALTALIODataContext(DataConfig.MainDBConnectionString))
+			using (ZALTALIODataContext dataContext = new ZALTALIODataContext(DataConfig.MainDBConnectionString))
 			{
 				// SingleOrDefault returns null when no row matches and throws when more than one
 				// row shares the code.
-				result = ehmdataContext.CountryInfos.Where((CountryInfo o) => o.TwoLetterISO == countryCode.Trim()).SingleOrDefault<CountryInfo>();
+				result = dataContext.CountryInfos.Where((CountryInfo o) => o.TwoLetterISO == countryCode.Trim()).SingleOrDefault<CountryInfo>();
 			}
 			return result;
 		}
@@ -28,10 +28,10 @@ namespace ZALTALIO.DataAccess
 				return string.Empty;
 			}
 			string result;
-			using (ZALTALIODataContext ehmdataContext = new ZALTALIODataContext(DataConfig.MainDBConnectionString))
+			using (ZALTALIODataContext dataContext = new ZALTALIODataContext(DataConfig.MainDBConnectionString))
 			{
 				// FirstOrDefault returns null, not empty, when no English name matches.
-				result = ehmdataContext.CountryInfos.Where((CountryInfo o) => o.EnglishName == enCountry.Trim()).Select((CountryInfo o) => o.TwoLetterISO).FirstOrDefault<string>();
+				result = dataContext.CountryInfos.Where((CountryInfo o) => o.EnglishName == enCountry.Trim()).Select((CountryInfo o) => o.TwoLetterISO).FirstOrDefault<string>();
 			}
 			return result;
 		}
@@ -49,9 +49,9 @@ namespace ZALTALIO.DataAccess
 			object obj = CacheHelper.Get(text);
 			if (obj == null)
 			{
-				using (ZALTALIODataContext ehmdataContext = new ZALTALIODataContext(DataConfig.MainDBConnectionString))
+				using (ZALTALIODataContext dataContext = new ZALTALIODataContext(DataConfig.MainDBConnectionString))
 				{
-					obj = ehmdataContext.CountryInfos.Where((CountryInfo o) => o.TwoLetterISO == countryCode.Trim()).Select((CountryInfo o) => o.ChineseName).FirstOrDefault<string>();
+					obj = dataContext.CountryInfos.Where((CountryInfo o) => o.TwoLetterISO == countryCode.Trim()).Select((CountryInfo o) => o.ChineseName).FirstOrDefault<string>();
 					if (obj != null)
 					{
 						CacheHelper.Insert(text, obj, TimeSpan.FromMinutes(2.0));

@@ -15,7 +15,7 @@ namespace ZALTALIO.DataAccess
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataTable ConvertToDataTable<T>(IList<T> list)
         {
-            List<string> list2 = new List<string>();
+            List<string> displayedNames = new List<string>();
             DataTable table = new DataTable();
             if (list.Count > 0)
             {
@@ -32,7 +32,7 @@ namespace ZALTALIO.DataAccess
                         ColumnVisibleAttribute attribute = info.GetCustomAttributes(typeof(ColumnVisibleAttribute), false)[0] as ColumnVisibleAttribute;
                         if (attribute.IsDisplay)
                         {
-                            list2.Add(info.Name);
+                            displayedNames.Add(info.Name);
                             table.Columns.Add(info.Name);
                         }
                     }
@@ -41,26 +41,23 @@ namespace ZALTALIO.DataAccess
                         table.Columns.Add(info.Name);
                     }
                 }
-                for (int num = 0; num < list.Count; num++)
+                for (int index = 0; index < list.Count; index++)
                 {
-                    ArrayList list3 = new ArrayList();
+                    ArrayList rowValues = new ArrayList();
                     foreach (PropertyInfo info in properties)
                     {
                         if (!info.IsDefined(typeof(ColumnVisibleAttribute), false))
                         {
-                            object obj2 = info.GetValue(list[num], null);
-                            list3.Add(obj2);
+                            rowValues.Add(info.GetValue(list[index], null));
                         }
-                        else if (list2.Contains(info.Name))
+                        else if (displayedNames.Contains(info.Name))
                         {
-                            object obj3 = info.GetValue(list[num], null);
-                            list3.Add(obj3);
+                            rowValues.Add(info.GetValue(list[index], null));
                         }
                     }
-                    object[] values = list3.ToArray();
                     // Passing true accepts changes, so loaded rows are Unchanged rather than
                     // Added.
-                    table.LoadDataRow(values, true);
+                    table.LoadDataRow(rowValues.ToArray(), true);
                 }
             }
             return table;

@@ -40,16 +40,16 @@ namespace ZALTALIO.DataAccess
         /// </summary>
         public IList<InventoryChangedLogInfo> GetList(int pageSize, int pageIndex)
         {
-            IQueryable<InventoryChangedLogInfo> iqOrderLogInfo;
+            IQueryable<InventoryChangedLogInfo> iqLogInfo;
             using (CatalogDataContext cdc = new CatalogDataContext(DataConfig.CatalogDBConnectionString))
             {
                 // Ordering by LogID descending puts the newest entries first, and it comes before
                 // paging so each page is a fixed slice. Paginate takes the page index first, then
                 // the size, which is the reverse of this method's parameters.
-                iqOrderLogInfo = cdc.InventoryChangedLogInfos.OrderByDescending(o => o.LogID).Paginate(pageIndex, pageSize);
+                iqLogInfo = cdc.InventoryChangedLogInfos.OrderByDescending(o => o.LogID).Paginate(pageIndex, pageSize);
                 // ToList runs the query while the context is still open. The deferred query cannot
                 // run once the using block disposes cdc.
-                return iqOrderLogInfo.ToList();
+                return iqLogInfo.ToList();
             }
         }
         /// <summary>
@@ -69,26 +69,26 @@ namespace ZALTALIO.DataAccess
         {
             using (CatalogDataContext cdc = new CatalogDataContext(DataConfig.CatalogDBConnectionString))
             {
-                IQueryable<InventoryChangedLogInfo> iqProductInfo = cdc.InventoryChangedLogInfos.AsQueryable();
+                IQueryable<InventoryChangedLogInfo> iqLogInfo = cdc.InventoryChangedLogInfos.AsQueryable();
                 DateTime dayStart = createdDate.GetValueOrDefault().Date, dayEnd = dayStart.AddDays(1);
                 if (productID.HasValue)
-                    iqProductInfo = iqProductInfo.Where(o => o.ProductID == productID.Value);
+                    iqLogInfo = iqLogInfo.Where(o => o.ProductID == productID.Value);
                 // This is a substring match, so "AB" also matches "XAB1".
                 if (!string.IsNullOrEmpty(sKU))
-                    iqProductInfo = iqProductInfo.Where(o => o.SKU.Contains(sKU));
+                    iqLogInfo = iqLogInfo.Where(o => o.SKU.Contains(sKU));
                 // Only the calendar day is compared, so the time part of createdDate is ignored.
                 if (createdDate.HasValue)
-                    iqProductInfo = iqProductInfo.Where(o => o.CreatedDate >= dayStart && o.CreatedDate < dayEnd);
+                    iqLogInfo = iqLogInfo.Where(o => o.CreatedDate >= dayStart && o.CreatedDate < dayEnd);
                 // The filter value is converted to an integer before the comparison, so the
                 // numeric action codes are compared.
                 if (inventoryChangedActionType.HasValue)
-                    iqProductInfo = iqProductInfo.Where(o => (int)o.ActionType == (int)((short)inventoryChangedActionType));
+                    iqLogInfo = iqLogInfo.Where(o => o.ActionType == (short)inventoryChangedActionType);
                 // Dynamic LINQ parses orderBy as a property expression such as "CreatedDate desc".
                 // An empty value leaves the rows in store order before paging.
                 if (!string.IsNullOrEmpty(orderBy))
-                    iqProductInfo = iqProductInfo.OrderBy(orderBy);
-                iqProductInfo = iqProductInfo.Paginate(pageIndex, pageSize);
-                return iqProductInfo.ToList();
+                    iqLogInfo = iqLogInfo.OrderBy(orderBy);
+                iqLogInfo = iqLogInfo.Paginate(pageIndex, pageSize);
+                return iqLogInfo.ToList();
             }
         }
         /// <summary>
@@ -100,17 +100,17 @@ namespace ZALTALIO.DataAccess
             {
                 // These filters must stay the same as in Search, or the count will not match the
                 // pages it returns.
-                IQueryable<InventoryChangedLogInfo> iqProductInfo = cdc.InventoryChangedLogInfos.AsQueryable();
+                IQueryable<InventoryChangedLogInfo> iqLogInfo = cdc.InventoryChangedLogInfos.AsQueryable();
                 DateTime dayStart = createdDate.GetValueOrDefault().Date, dayEnd = dayStart.AddDays(1);
                 if (productID.HasValue)
-                    iqProductInfo = iqProductInfo.Where(o => o.ProductID == productID.Value);
+                    iqLogInfo = iqLogInfo.Where(o => o.ProductID == productID.Value);
                 if (!string.IsNullOrEmpty(sKU))
-                    iqProductInfo = iqProductInfo.Where(o => o.SKU.Contains(sKU));
+                    iqLogInfo = iqLogInfo.Where(o => o.SKU.Contains(sKU));
                 if (createdDate.HasValue)
-                    iqProductInfo = iqProductInfo.Where(o => o.CreatedDate >= dayStart && o.CreatedDate < dayEnd);
+                    iqLogInfo = iqLogInfo.Where(o => o.CreatedDate >= dayStart && o.CreatedDate < dayEnd);
                 if (inventoryChangedActionType.HasValue)
-                    iqProductInfo = iqProductInfo.Where(o => (int)o.ActionType == (int)((short)inventoryChangedActionType));
-                return iqProductInfo.Count();
+                    iqLogInfo = iqLogInfo.Where(o => o.ActionType == (short)inventoryChangedActionType);
+                return iqLogInfo.Count();
             }
         }
         /// <summary>
@@ -118,11 +118,11 @@ namespace ZALTALIO.DataAccess
         /// </summary>
         public IList<InventoryChangedLogInfo> GetListByProductID(int productID, int pageSize, int pageIndex)
         {
-            IQueryable<InventoryChangedLogInfo> iqOrderLogInfo;
+            IQueryable<InventoryChangedLogInfo> iqLogInfo;
             using (CatalogDataContext cdc = new CatalogDataContext(DataConfig.CatalogDBConnectionString))
             {
-                iqOrderLogInfo = cdc.InventoryChangedLogInfos.Where(o => o.ProductID == productID).OrderByDescending(o => o.LogID).Paginate(pageIndex, pageSize);
-                return iqOrderLogInfo.ToList();
+                iqLogInfo = cdc.InventoryChangedLogInfos.Where(o => o.ProductID == productID).OrderByDescending(o => o.LogID).Paginate(pageIndex, pageSize);
+                return iqLogInfo.ToList();
             }
         }
         /// <summary>

@@ -17,24 +17,24 @@ namespace ZALTALIO.DataAccess
         {
             using (ZALTALIODataContext ctx = new ZALTALIODataContext(DataConfig.MainDBConnectionString))
             {
-                string dtPart_i = string.Empty;
+                string timeFromCondition = string.Empty;
                 if (perior != null && perior.TimeFrom != null)
                 {
                     // periorName goes into the dynamic query text, so it must name a date property
                     // of OrderDetailInfo.
-                    dtPart_i = string.Format("{0} >= @0", periorName);
+                    timeFromCondition = string.Format("{0} >= @0", periorName);
                 }
-                string dtPart_o = string.Empty;
+                string timeToCondition = string.Empty;
                 // End date is inclusive: a day is added to a copy of the range and the bound below
                 // is strict, so TimeTo 5 May keeps lines before 6 May 00:00.
                 if (perior != null && perior.TimeTo != null)
                     perior = new TimeRange { TimeFrom = perior.TimeFrom, TimeTo = perior.TimeTo.Value.AddDays(1) };
                 if (perior != null && perior.TimeTo != null)
                 {
-                    dtPart_o = string.Format("{0} < @0", periorName);
+                    timeToCondition = string.Format("{0} < @0", periorName);
                 }
                 IQueryable<OrderDetailInfo> odiList 
-                    = ctx.OrderDetailInfos.Where(itemOdi => (int)itemOdi.Status == (int)OrderStatusCode.AwaitingShipment);
+                    = ctx.OrderDetailInfos.Where(itemOdi => itemOdi.Status == (int)OrderStatusCode.AwaitingShipment);
 
 
                 if (perior != null)
@@ -42,9 +42,9 @@ namespace ZALTALIO.DataAccess
                     if (perior.TimeFrom != null || perior.TimeTo != null)
                         EnsureProperty(odiList, periorName, "periorName");
                     if (perior.TimeFrom != null)
-                        odiList = odiList.Where(dtPart_i, perior.TimeFrom);
+                        odiList = odiList.Where(timeFromCondition, perior.TimeFrom);
                     if (perior.TimeTo != null)
-                        odiList = odiList.Where(dtPart_o, perior.TimeTo);
+                        odiList = odiList.Where(timeToCondition, perior.TimeTo);
                 }
                 // A null or empty list applies no shipping filter.
                 if (shippingMethodIDs != null && shippingMethodIDs.Count > 0)

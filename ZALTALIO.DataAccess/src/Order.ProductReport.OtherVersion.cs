@@ -22,15 +22,15 @@ namespace ZALTALIO.DataAccess
         {
             using (ZALTALIODataContext db = new ZALTALIODataContext(DataConfig.MainDBConnectionString))
             {
-                IQueryable<OrderInfo> orderTempleteItems = db.OrderInfos.AsQueryable();
+                IQueryable<OrderInfo> orders = db.OrderInfos.AsQueryable();
                 //If shop id is specified, condition should inlcude the shop id as one.
                 if (shopID.HasValue && shopID.Value > 0)
-                    orderTempleteItems = orderTempleteItems.Where(e => e.ShopID == shopID);
+                    orders = orders.Where(e => e.ShopID == shopID);
 
                 // Contains becomes an IN list over the given IDs. An empty or null list applies no
                 // shipping filter.
                 if (shippingMethodIDs != null && shippingMethodIDs.Count > 0)
-                    orderTempleteItems = orderTempleteItems.Where(e => shippingMethodIDs.Contains(e.ShippingMethodID.Value));
+                    orders = orders.Where(e => shippingMethodIDs.Contains(e.ShippingMethodID.Value));
 
                 // The field name is put into the Dynamic LINQ text, so it is checked with
                 // EnsureReportPropertyPath against the entity it is applied to before use.
@@ -53,11 +53,11 @@ namespace ZALTALIO.DataAccess
                 if (IsFieldInOrderInfo(searchFieldName) && !string.IsNullOrEmpty(searchFieldValue))
                 {
                     EnsureReportPropertyPath(typeof(OrderInfo), searchFieldName, "searchFieldName");
-                    orderTempleteItems = orderTempleteItems.Where(whereExpressionForSearchField, searchFieldValue);
+                    orders = orders.Where(whereExpressionForSearchField, searchFieldValue);
                 }
 
                 // Each date filter goes to exactly one side: the order header when periorName is
-                // an OrderInfo field, otherwise the order lines at line 91. Both sides reuse the
+                // an OrderInfo field, otherwise the order lines further down. Both sides reuse the
                 // same expression strings.
                 if (IsFieldInOrderInfo(periorName) && perior != null)
                 {
@@ -67,11 +67,11 @@ namespace ZALTALIO.DataAccess
                     }
                     if (perior.TimeFrom != null)
                     {
-                        orderTempleteItems = orderTempleteItems.Where(whereExpressionFromForPerior, perior.TimeFrom);
+                        orders = orders.Where(whereExpressionFromForPerior, perior.TimeFrom);
                     }
                     if (perior.TimeTo != null)
                     {
-                        orderTempleteItems = orderTempleteItems.Where(whereExpressionToForPerior, perior.TimeTo);
+                        orders = orders.Where(whereExpressionToForPerior, perior.TimeTo);
                     }
                 }
 
@@ -115,7 +115,7 @@ namespace ZALTALIO.DataAccess
 
                 // The inner join keeps only lines whose order passes the header filters, and it
                 // yields the lines. An order with no matching lines adds nothing.
-                var innerItems = orderTempleteItems.Join(orderItems, a => a.OrderID, b => b.OrderID, (a, b) => b);
+                var innerItems = orders.Join(orderItems, a => a.OrderID, b => b.OrderID, (a, b) => b);
 
                 var orderByCodeItems = innerItems.GroupBy(e => e.ProductCode);
 

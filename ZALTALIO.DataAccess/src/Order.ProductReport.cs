@@ -80,18 +80,18 @@ namespace ZALTALIO.DataAccess
 
                 if (status != null)
                 {
-                    details = details.Where(od => (int)od.Status == (int)(short)status);
+                    details = details.Where(od => od.Status == (short)status);
                 }
                 else
                 {
-                    // With no status given, lines with status 5 are left out; an explicit status
+                    // With no status given, Trashed lines are left out; an explicit status
                     // replaces this rule.
-                    details = details.Where(od => (int)od.Status != 5);
+                    details = details.Where(od => od.Status != (int)OrderStatusCode.Trashed);
                 }
 
                 if (holdingTypeCode != null)
                 {
-                    details = details.Where(od => (int?)od.OrderHoldingType == (int?)(short)holdingTypeCode);
+                    details = details.Where(od => od.OrderHoldingType == (short)holdingTypeCode);
                 }
 
                 // A null hasRemark applies no remark filter; true keeps non-empty remarks, false
@@ -132,9 +132,9 @@ namespace ZALTALIO.DataAccess
 
                 // The join keeps only lines whose order passed the order filters; quantities are
                 // then summed per product code.
-                var q = from o in orders join d in details on o.OrderID equals d.OrderID select d;
-                var q2 = from od in q group od by od.ProductCode into item select new ProductReportItemInfo() { SKU = item.Key, Sold = item.Sum(t => t.Quantity) };
-                items = q2.OrderBy(it => it.SKU).ToList();
+                var soldLines = from o in orders join d in details on o.OrderID equals d.OrderID select d;
+                var soldPerSku = from od in soldLines group od by od.ProductCode into item select new ProductReportItemInfo() { SKU = item.Key, Sold = item.Sum(t => t.Quantity) };
+                items = soldPerSku.OrderBy(it => it.SKU).ToList();
 
                 Product.FillProductsInfo(items);
             }

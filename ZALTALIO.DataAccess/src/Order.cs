@@ -115,8 +115,8 @@ namespace ZALTALIO.DataAccess
             {
                 // The join returns the order once per matching item, so an order with several
                 // items in the given status appears several times in the list.
-                var orderInfo = ctx.OrderInfos.Where(o => o.OrderCode == orderCode).Join(ctx.OrderDetailInfos.Where(od => (int)od.Status == (int)((short)(status))), o => o.OrderID, od => od.OrderID, (o, od) => o).OrderBy(o => o.OrderID);
-                return orderInfo.ToList<OrderInfo>();
+                var orders = ctx.OrderInfos.Where(o => o.OrderCode == orderCode).Join(ctx.OrderDetailInfos.Where(od => od.Status == (short)status), o => o.OrderID, od => od.OrderID, (o, od) => o).OrderBy(o => o.OrderID);
+                return orders.ToList();
 
             }
         }
