@@ -97,7 +97,7 @@ namespace ZALTALIO.DataAccess
                     timeParam2 = string.Format("{0} < @0", periorName);
 
                 IQueryable<OrderDetailInfo> query = (from od in data.OrderDetailInfos
-                                                     where od.Status == 1
+                                                     where od.Status == (int)OrderStatusCode.AwaitingShipment
                                                      select od);
 
                 if (perior != null)

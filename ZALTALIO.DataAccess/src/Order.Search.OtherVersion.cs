@@ -89,7 +89,7 @@ namespace ZALTALIO.DataAccess
                 if (status != null)
                     orderDetailList = orderDetailList.Where(u => u.Status == (short)status);
                 else
-                    orderDetailList = orderDetailList.Where(u => u.Status != 5);
+                    orderDetailList = orderDetailList.Where(u => u.Status != (int)OrderStatusCode.Trashed);
                 // Status, hold type and remark only narrow the order lines. An order survives if
                 // at least one of its lines matches.
                 if (holdingTypeCode != null)
